@@ -136,6 +136,7 @@ namespace DevExpressLib.Controls
         {
             base.OnFontChanged(e);
             SetFont();
+            SetHeight();
         }
 
         protected override void OnSizeChanged(EventArgs e)
@@ -148,8 +149,8 @@ namespace DevExpressLib.Controls
         private void SetFont() => dateEdit1.Font = this.Font;
 
         /// <summary>
-        /// The control's height follows the inner docked editor, so it is re-applied after a resize
-        /// or a change in button visibility.
+        /// The control's height follows the inner docked editor, so it is re-applied after a resize,
+        /// a font change or a change in button visibility.
         /// </summary>
         private void SetHeight() => this.Height = dateEdit1.Height;
 

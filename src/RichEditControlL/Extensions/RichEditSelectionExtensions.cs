@@ -1,5 +1,3 @@
-using DevExpress.Utils.DragDrop;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraRichEdit.Model;
 using System;
 
