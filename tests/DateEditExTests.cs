@@ -40,8 +40,10 @@ namespace DevExpressLib.Tests
         [Fact]
         public void ShownTextAndTypedInputFollowCustomFormat()
         {
-            dateEditEx.CustomFormat = "dd/MM/yyyy";
             dateEditEx.Value = new DateTime(2026, 3, 4);
+            Assert.Equal("2026-03-04", Editor.Text);
+
+            dateEditEx.CustomFormat = "dd/MM/yyyy";
             Assert.Equal("04/03/2026", Editor.Text);
 
             Type("05/01/2027");
@@ -77,7 +79,6 @@ namespace DevExpressLib.Tests
             object sender = null;
             dateEditEx.EditValueChanged += (s, e) => { changes++; sender = s; };
 
-            dateEditEx.CustomFormat = "yyyy-MM-dd";
             dateEditEx.Value = new DateTime(2026, 3, 4);
             Editor.PerformClick(Editor.Properties.Buttons[1]);
             Type("2026-05-06");
@@ -89,7 +90,6 @@ namespace DevExpressLib.Tests
         [Fact]
         public void AllowNullInputDecidesWhetherTheFieldMayBeLeftEmpty()
         {
-            dateEditEx.CustomFormat = "yyyy-MM-dd";
             dateEditEx.Value = new DateTime(2026, 3, 4);
             dateEditEx.AllowNullInput = false;
             Type("");

@@ -9,8 +9,7 @@ namespace DevExpressLib.Controls
     public partial class DateEditEx : UserControl
     {
         /// <summary>
-        /// Only the CustomFormat setter copies the format to dateEdit1. This initial value alone
-        /// does not change the editor's formats.
+        /// The constructor applies this initial value to dateEdit1 through the CustomFormat setter.
         /// </summary>
         private string _customFormat = "yyyy-MM-dd";
 
@@ -23,6 +22,7 @@ namespace DevExpressLib.Controls
             // Hides the Clear button at construction to match [DefaultValue(false)] on
             // ShowCancelButton.
             this.ShowCancelButton = false;
+            this.CustomFormat = _customFormat;
             SetFont();
             SetHeight();
         }
