@@ -58,16 +58,17 @@ namespace DevExpressLib.Controls
                 // Radius 4 gives arcs in 8x8 squares. A rectangle narrower or shorter than 8 makes
                 // the corner arcs overlap.
                 int roundRadius = 4;
-                GraphicsPath path = GetRoundedRectanglePath(rectangle, roundRadius);
-
+                using (GraphicsPath path = GetRoundedRectanglePath(rectangle, roundRadius))
                 // 배경색을 투명도 50%로 채우기
                 using (SolidBrush brush = new SolidBrush(backColorWithOpacity))
                 {
                     e.Graphics.FillPath(brush, path);
 
                     // 테두리 그리기
-                    Pen borderPen = new Pen(hasFocus ? FocusBorderColor : NoTextBackground, NoTextBorderWidth);
-                    e.Graphics.DrawPath(borderPen, path);
+                    using (Pen borderPen = new Pen(hasFocus ? FocusBorderColor : NoTextBackground, NoTextBorderWidth))
+                    {
+                        e.Graphics.DrawPath(borderPen, path);
+                    }
                 }
             }
         }

@@ -171,57 +171,63 @@ namespace DevExpressLib.RichEditControlL.Extensions
             var subDoc = selection.BeginUpdateDocument();
             var charProps = subDoc.BeginUpdateCharacters(selection);
 
-            // 변경 유형에 따른 서식 업데이트
-            switch (changeType)
+            // A value that fails to convert still closes both updates in finally.
+            try
             {
-                // A ChangeType not listed here changes nothing, but the update is still opened and
-                // closed.
-                case ChangeType.FontName:
-                    // Convert.ChangeType returns a value unchanged when it already has the target
-                    // type. Other types must implement IConvertible or it throws
-                    // InvalidCastException. A null value becomes null for string and throws for
-                    // float, bool and the enum.
-                    charProps.FontName = (string)Convert.ChangeType(propertyType, typeof(string));
-                    break;
+                // 변경 유형에 따른 서식 업데이트
+                switch (changeType)
+                {
+                    // A ChangeType not listed here changes nothing, but the update is still opened and
+                    // closed.
+                    case ChangeType.FontName:
+                        // Convert.ChangeType returns a value unchanged when it already has the target
+                        // type. Other types must implement IConvertible or it throws
+                        // InvalidCastException. A null value becomes null for string and throws for
+                        // float, bool and the enum.
+                        charProps.FontName = (string)Convert.ChangeType(propertyType, typeof(string));
+                        break;
 
-                case ChangeType.FontSize:
-                    // A string such as "12" is parsed with the current culture, so "12.5" and
-                    // "12,5" depend on the machine settings.
-                    charProps.FontSize = (float)Convert.ChangeType(propertyType, typeof(float));
-                    break;
+                    case ChangeType.FontSize:
+                        // A string such as "12" is parsed with the current culture, so "12.5" and
+                        // "12,5" depend on the machine settings.
+                        charProps.FontSize = (float)Convert.ChangeType(propertyType, typeof(float));
+                        break;
 
-                case ChangeType.FontWeight:
-                    charProps.Bold = (bool)Convert.ChangeType(propertyType, typeof(bool));
-                    break;
+                    case ChangeType.FontWeight:
+                        charProps.Bold = (bool)Convert.ChangeType(propertyType, typeof(bool));
+                        break;
 
-                case ChangeType.ForeColor:
-                    // Color does not implement IConvertible, so this only works when the value is
-                    // already a Color. Any other type throws.
-                    charProps.ForeColor = (System.Drawing.Color)Convert.ChangeType(propertyType, typeof(System.Drawing.Color));
-                    break;
+                    case ChangeType.ForeColor:
+                        // Color does not implement IConvertible, so this only works when the value is
+                        // already a Color. Any other type throws.
+                        charProps.ForeColor = (System.Drawing.Color)Convert.ChangeType(propertyType, typeof(System.Drawing.Color));
+                        break;
 
-                case ChangeType.BackColor:
-                    charProps.BackColor = (System.Drawing.Color)Convert.ChangeType(propertyType, typeof(System.Drawing.Color));
-                    break;
+                    case ChangeType.BackColor:
+                        charProps.BackColor = (System.Drawing.Color)Convert.ChangeType(propertyType, typeof(System.Drawing.Color));
+                        break;
 
-                case ChangeType.Underline:
-                    // Conversion to an enum type is not supported by Convert.ChangeType, so an int
-                    // throws here. Only an UnderlineType value passes.
-                    charProps.Underline = (DevExpress.XtraRichEdit.API.Native.UnderlineType)Convert.ChangeType(propertyType, typeof(DevExpress.XtraRichEdit.API.Native.UnderlineType));
-                    break;
+                    case ChangeType.Underline:
+                        // Conversion to an enum type is not supported by Convert.ChangeType, so an int
+                        // throws here. Only an UnderlineType value passes.
+                        charProps.Underline = (DevExpress.XtraRichEdit.API.Native.UnderlineType)Convert.ChangeType(propertyType, typeof(DevExpress.XtraRichEdit.API.Native.UnderlineType));
+                        break;
 
-                case ChangeType.UnderlineColor:
-                    charProps.UnderlineColor = (System.Drawing.Color)Convert.ChangeType(propertyType, typeof(System.Drawing.Color));
-                    break;
+                    case ChangeType.UnderlineColor:
+                        charProps.UnderlineColor = (System.Drawing.Color)Convert.ChangeType(propertyType, typeof(System.Drawing.Color));
+                        break;
 
-                case ChangeType.Italic:
-                    charProps.Italic = (bool)Convert.ChangeType(propertyType, typeof(bool));
-                    break;
+                    case ChangeType.Italic:
+                        charProps.Italic = (bool)Convert.ChangeType(propertyType, typeof(bool));
+                        break;
+                }
             }
-
-            // 서식 적용 완료
-            subDoc.EndUpdateCharacters(charProps);
-            selection.EndUpdateDocument(subDoc);
+            finally
+            {
+                // 서식 적용 완료
+                subDoc.EndUpdateCharacters(charProps);
+                selection.EndUpdateDocument(subDoc);
+            }
         }
 
     }
