@@ -81,11 +81,11 @@ namespace DevExpressLib.Controls
         {
             get
             {
-                return dateEdit1.Properties.AllowNullInput == DevExpress.Utils.DefaultBoolean.True ? true : false;
+                return dateEdit1.Properties.AllowNullInput == DevExpress.Utils.DefaultBoolean.True;
             }
             set
             {
-                if (value == true)
+                if (value)
                 {
                     dateEdit1.Properties.AllowNullInput = DevExpress.Utils.DefaultBoolean.True;
                 }
