@@ -160,8 +160,8 @@ namespace DevExpressLib.RichEditControlL.Extensions
         /// <typeparam name="PropertyType">속성 타입</typeparam>
         /// <param name="richEdit">RichEditControl 인스턴스</param>
         /// <param name="changeType">변경 유형 (폰트 이름, 폰트 크기, 색상 등)</param>
-        /// <param name="propertyType">변경할 속성 값</param>
-        public static void SelectionChange<PropertyType>(DevExpress.XtraRichEdit.RichEditControl richEdit, ChangeType changeType, PropertyType propertyType)
+        /// <param name="value">변경할 속성 값</param>
+        public static void SelectionChange<PropertyType>(DevExpress.XtraRichEdit.RichEditControl richEdit, ChangeType changeType, PropertyType value)
         {
             var doc = richEdit.Document;
             var selection = doc.Selection;
@@ -184,41 +184,41 @@ namespace DevExpressLib.RichEditControlL.Extensions
                         // type. Other types must implement IConvertible or it throws
                         // InvalidCastException. A null value becomes null for string and throws for
                         // float, bool and the enum.
-                        charProps.FontName = (string)Convert.ChangeType(propertyType, typeof(string));
+                        charProps.FontName = (string)Convert.ChangeType(value, typeof(string));
                         break;
 
                     case ChangeType.FontSize:
                         // A string such as "12" is parsed with the current culture, so "12.5" and
                         // "12,5" depend on the machine settings.
-                        charProps.FontSize = (float)Convert.ChangeType(propertyType, typeof(float));
+                        charProps.FontSize = (float)Convert.ChangeType(value, typeof(float));
                         break;
 
                     case ChangeType.FontWeight:
-                        charProps.Bold = (bool)Convert.ChangeType(propertyType, typeof(bool));
+                        charProps.Bold = (bool)Convert.ChangeType(value, typeof(bool));
                         break;
 
                     case ChangeType.ForeColor:
                         // Color does not implement IConvertible, so this only works when the value is
                         // already a Color. Any other type throws.
-                        charProps.ForeColor = (System.Drawing.Color)Convert.ChangeType(propertyType, typeof(System.Drawing.Color));
+                        charProps.ForeColor = (System.Drawing.Color)Convert.ChangeType(value, typeof(System.Drawing.Color));
                         break;
 
                     case ChangeType.BackColor:
-                        charProps.BackColor = (System.Drawing.Color)Convert.ChangeType(propertyType, typeof(System.Drawing.Color));
+                        charProps.BackColor = (System.Drawing.Color)Convert.ChangeType(value, typeof(System.Drawing.Color));
                         break;
 
                     case ChangeType.Underline:
                         // Conversion to an enum type is not supported by Convert.ChangeType, so an int
                         // throws here. Only an UnderlineType value passes.
-                        charProps.Underline = (DevExpress.XtraRichEdit.API.Native.UnderlineType)Convert.ChangeType(propertyType, typeof(DevExpress.XtraRichEdit.API.Native.UnderlineType));
+                        charProps.Underline = (DevExpress.XtraRichEdit.API.Native.UnderlineType)Convert.ChangeType(value, typeof(DevExpress.XtraRichEdit.API.Native.UnderlineType));
                         break;
 
                     case ChangeType.UnderlineColor:
-                        charProps.UnderlineColor = (System.Drawing.Color)Convert.ChangeType(propertyType, typeof(System.Drawing.Color));
+                        charProps.UnderlineColor = (System.Drawing.Color)Convert.ChangeType(value, typeof(System.Drawing.Color));
                         break;
 
                     case ChangeType.Italic:
-                        charProps.Italic = (bool)Convert.ChangeType(propertyType, typeof(bool));
+                        charProps.Italic = (bool)Convert.ChangeType(value, typeof(bool));
                         break;
                 }
             }
